@@ -13,8 +13,7 @@ public class PauseScript : MonoBehaviour
     public bool paused;
 
     /// <summary>
-    /// Looked up after a 0.4 s delay of scaled time, so pause() called before then finds
-    /// PAUSEBUTTON null and fails at SetActive.
+    /// Looked up after a 0.4 s delay of scaled time; until then pause() leaves the button as it is.
     /// </summary>
     private IEnumerator pausebutref()
     {
@@ -97,7 +96,7 @@ public class PauseScript : MonoBehaviour
             }
 
 
-            PAUSEBUTTON.SetActive(false);
+            if (PAUSEBUTTON != null) PAUSEBUTTON.SetActive(false);
 
 
 
@@ -111,7 +110,7 @@ public class PauseScript : MonoBehaviour
             Time.timeScale = 1;
             AudioListener.volume = 1;
             pausemenu.SetActive(false);
-            PAUSEBUTTON.SetActive(true);
+            if (PAUSEBUTTON != null) PAUSEBUTTON.SetActive(true);
 
 
             admob.Admob.Instance().removeNativeBanner("Nativelarge_RIGHT");

@@ -17,10 +17,9 @@ public class Tests
     const string Running = "paused False, menu False, button True, timeScale 1, volume 1\n";
 
     [Fact]
-    public void PauseBeforeTheButtonIsFoundFails() => Assert.EndsWith("""
+    public void PauseBeforeTheButtonIsFoundStillStopsTime() => Assert.EndsWith("""
         Unity Ads: full-screen ad
-        Object reference not set to an instance of an object.
-        paused True, menu True, button True, timeScale 1, volume 1
+        paused True, menu True, button True, timeScale 0, volume 0
 
         """, Run("0.3\npause\n"));
 
